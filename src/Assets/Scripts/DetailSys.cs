@@ -1,0 +1,66 @@
+using System.Collections;
+using UnityEngine;
+using UnityEngine.SceneManagement;
+using UnityEngine.UI;
+
+public class DetailSysy : MonoBehaviour
+{
+    public GameObject TypeScommessa;
+    public Canvas cont;
+    public Text titolo;
+    public Button  bnNext;
+    private GameObject info;
+
+    private const float deltaY = 510f;
+
+    private int pageDatailCurr=1;
+    private int numScom4Page=2;
+    private int numMaxPage = 1;
+
+    public void Start()
+    {
+        pageDatailCurr = PlayerPrefs.GetInt("pageDatailCurr");
+        Vector3 posInit = titolo.transform.localPosition;
+        float pos = posInit.y-30;
+        info = GameObject.Find("INFO_SYSTEM");
+        Hashtable svilSys = CalcolaSistemi.getSvilSistema(info);
+        float resto =  (float)svilSys.Count/numScom4Page + 0.5f;
+        numMaxPage = (int) resto;
+        int idx4Elenco = ((pageDatailCurr-1) * numScom4Page);
+        for (int i=0;i< numScom4Page;i++)
+        {
+            int idx = idx4Elenco + 1 + i;
+            if (idx > svilSys.Count)
+            {break;}
+            GameObject scomm = Instantiate(TypeScommessa, cont.transform);
+            float posY = pos - (i * deltaY);
+            Vector3 posNew = new Vector3(0, posY, 0);
+            StrSistemaInfo infoUI = info.GetComponent<StrSistemaInfo>();
+            scomm.GetComponent<Scommessa>().init(idx, infoUI.getAllDescrEv(), infoUI.getAllQuotaEv(), svilSys, infoUI.getImportoSc());
+
+            scomm.transform.localPosition = posNew;
+        }
+        if (pageDatailCurr == numMaxPage)
+            bnNext.gameObject.SetActive(false);
+    }
+    public void clickBnPrev()
+    {
+        Debug.Log("Click Prev --> Riepilogo Sistema");
+        pageDatailCurr = pageDatailCurr - 1;
+        if (pageDatailCurr == 0)
+        {
+            SceneManager.LoadScene("RiepilogoSys");
+        }
+        else
+        {
+            PlayerPrefs.SetInt("pageDatailCurr", pageDatailCurr);
+            SceneManager.LoadScene("DetailSys");
+        }
+    }
+    public void clickBnNext()
+    {
+        Debug.Log("Click Next --> Dettaglio Next");
+        PlayerPrefs.SetInt("pageDatailCurr", pageDatailCurr = pageDatailCurr + 1);
+        SceneManager.LoadScene("DetailSys");
+    }
+}
