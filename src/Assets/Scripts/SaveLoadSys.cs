@@ -74,8 +74,9 @@ public class SaveLoadSys : MonoBehaviour
             int numeroEventi = int.Parse(lettura[2]);
             PlayerPrefs.SetInt("numeroEv", numeroEventi);
             info.GetComponent<StrSistemaInfo>().setNumeroEventi(numeroEventi);
-            info.GetComponent<StrSistemaInfo>().setImportoSc(int.Parse(lettura[4]));
+            info.GetComponent<StrSistemaInfo>().setImportoSc(float.Parse(lettura[4]));
             info.GetComponent<StrSistemaInfo>().setTipoSistema(int.Parse(lettura[3]));
+            PlayerPrefs.SetInt("tipoSiStema", int.Parse(lettura[3]));
             info.GetComponent<StrSistemaInfo>().setNumeroScomm(int.Parse(lettura[5]));
             int idx = 6 + numeroEventi;
             for (int i = 0; i < numeroEventi; i++)
