@@ -151,11 +151,6 @@ namespace UnityEngine
             set => gameObject.name = value;
         }
 
-        public T GetComponent<T>()
-        {
-            return gameObject.GetComponent<T>();
-        }
-
         public T[] GetComponentsInChildren<T>()
         {
             return gameObject.GetComponentsInChildren<T>();
