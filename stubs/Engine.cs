@@ -42,7 +42,6 @@ namespace UnityEngine
         // One frame: Update on every behaviour, then the scene asked for, if any.
         public static void Frame(float deltaTime)
         {
-            Settle();
             Time.deltaTime = deltaTime;
             foreach (MonoBehaviour behaviour in Behaviours())
             {
