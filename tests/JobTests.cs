@@ -146,6 +146,9 @@ public class JobTests
         Click("Indietro");
         Assert.Contains("(x) 6 Terzine", screen);
         Assert.Contains("«3»", screen);
+        Type(0, string.Empty);
+        Click("Avanti");
+        Assert.Contains("Importo giocato:  12", screen);
     }
 
     [Fact]
@@ -154,6 +157,18 @@ public class JobTests
         NewSystem("3 Quaterne (correzione 1 errore)", "2");
         Assert.Contains("Importo giocato:  6\nEventi:  6\nScommesse:  3\nErrori corretti:  1", screen);
         Assert.Contains("0  30.375  30.375\n1  10.125  10.125\n2  0  10.125\n[1] Indietro", screen);
+        Click("Indietro");
+        Click("7 Terzine  (correzione 2 errori)");
+        Click("Avanti");
+        Assert.Contains("2  6.75  13.5\n3  0  6.75\n", screen);
+        Open();
+        Click("Nuovo sistema");
+        Click("7");
+        Click("Avanti");
+        Click("4  Cinquine (correzione 1 errore)");
+        Click("Avanti");
+        Assert.Contains("Errori corretti:  1", screen);
+        Assert.Contains("1  15.1875  30.375\n", screen);
     }
 
     [Fact]

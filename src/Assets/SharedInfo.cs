@@ -28,13 +28,13 @@ public class SharedInfo : MonoBehaviour {
                 h.Add(4, new int[]{ 2, 3, 6 });
                 h.Add(5, new int[]{ 2, 4, 5 });
                 h.Add(6, new int[]{ 4, 5, 6 });
-                h.Add(7, new int[]{ 4, 5, 6 });
+                h.Add(7, new int[]{ 3, 4, 6 });
                 break;
             case 700:
                 h.Add(1, new int[]{ 1, 2, 3, 4, 5 });
                 h.Add(2, new int[]{ 1, 2, 3, 6, 7 });
                 h.Add(3, new int[]{ 1, 2, 5, 6, 7 });
-                h.Add(4, new int[]{ 2, 3, 4, 5, 6 });
+                h.Add(4, new int[]{ 3, 4, 5, 6, 7 });
                 break;
             case 701:
                 h.Add(1, new int[]{ 1,  2,  3,  4 });

@@ -38,7 +38,8 @@ public class SelectTipoSys : MonoBehaviour
             }
   
         }
-        info.GetComponent<StrSistemaInfo>().setImportoSc( float.Parse(impSc.text));
+        float importo;
+        info.GetComponent<StrSistemaInfo>().setImportoSc( float.TryParse(impSc.text, out importo) ? importo : impDef);
         MgrAd.ShowRewardedAd();
         int isOk = PlayerPrefs.GetInt("okShowAD");
         if (isOk == MgrAd.ISOK)
