@@ -39,11 +39,11 @@ public class JobTests
         screen = Player.Show();
     }
 
-    private void NewSystem(string type, string stake)
+    private void NewSystem(string type, string stake, string events = "6")
     {
         Open();
         Click("Nuovo sistema");
-        Click("6");
+        Click(events);
         Click("Avanti");
         Click(type);
         Type(0, stake);
@@ -161,12 +161,7 @@ public class JobTests
         Click("7 Terzine  (correzione 2 errori)");
         Click("Avanti");
         Assert.Contains("2  6.75  13.5\n3  0  6.75\n", screen);
-        Open();
-        Click("Nuovo sistema");
-        Click("7");
-        Click("Avanti");
-        Click("4  Cinquine (correzione 1 errore)");
-        Click("Avanti");
+        NewSystem("4  Cinquine (correzione 1 errore)", "2", "7");
         Assert.Contains("Errori corretti:  1", screen);
         Assert.Contains("1  15.1875  30.375\n", screen);
     }
