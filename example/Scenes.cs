@@ -114,7 +114,7 @@ public static class Scenes
     private static void DetailSysScene()
     {
         GameObject canvas = Screen();
-        DetailSysy detail = canvas.AddComponent<DetailSysy>();
+        DetailSys detail = canvas.AddComponent<DetailSys>();
         detail.titolo = Label(canvas, "Dettaglio scommesse");
         detail.cont = Add<Canvas>("Scommesse", canvas);
         GameObject scommessa = new GameObject("Scommessa");

@@ -3,7 +3,7 @@ using UnityEngine;
 using UnityEngine.SceneManagement;
 using UnityEngine.UI;
 
-public class DetailSysy : MonoBehaviour
+public class DetailSys : MonoBehaviour
 {
     public GameObject TypeScommessa;
     public Canvas cont;
