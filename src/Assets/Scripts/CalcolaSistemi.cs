@@ -15,9 +15,9 @@ public class CalcolaSistemi : MonoBehaviour
         Hashtable combErr1Error = new Hashtable();
         for (int i = 0; i < numEvent; i++)
         {
-            int[] kk = new int[1];
-            kk[0] = (i + 1);
-            combErr1Error.Add(i, kk);
+            int[] errore = new int[1];
+            errore[0] = (i + 1);
+            combErr1Error.Add(i, errore);
         }
         combErrori[1] = combErr1Error;
         Hashtable combErrorPrec = combErr1Error;
@@ -32,7 +32,7 @@ public class CalcolaSistemi : MonoBehaviour
         for (int i = 0; i < numEvent; i++)
         {
             Hashtable combErr = combErrori[i];
-            float[] vinc=calcololaVinc(info.GetComponent<StrSistemaInfo>(), combErr);
+            float[] vinc=calcolaVinc(info.GetComponent<StrSistemaInfo>(), combErr);
             info4Errore.Add(i , vinc);
         }
         
@@ -75,7 +75,7 @@ public class CalcolaSistemi : MonoBehaviour
         }
         return (vinc);
     }
-    public static float[] calcololaVinc(StrSistemaInfo sysInfo, Hashtable combErr)
+    public static float[] calcolaVinc(StrSistemaInfo sysInfo, Hashtable combErr)
     {
         float[] vinc = new float[2] { -1, 0 };
         int numErrori=0;
