@@ -130,15 +130,12 @@ public class CalcolaSistemi : MonoBehaviour
     }
     public static int[] addError(int[] combErr, int newErr)
     {
-        string printN = "Add Comb Error [";
         int[] combErrNew = new int[combErr.Length + 1];
         for (int i = 0; i < combErr.Length; i++)
         {
             combErrNew[i] = combErr[i];
-            printN += combErr[i] + "-";
         }
         combErrNew[(combErrNew.Length - 1)] = newErr;
-        printN += newErr + "]";
         return (combErrNew);
     }
     public static bool chkNewComb(int[] combErr, int newErr)
