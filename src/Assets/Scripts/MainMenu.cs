@@ -27,7 +27,7 @@ public class MainMenu : MonoBehaviour
         if (isOk == MgrAd.ISOK)
         {
             internetInfo.text = string.Empty;
-            SceneManager.LoadScene("SelectNUmberEvent");
+            SceneManager.LoadScene("SelectNumberEvent");
         }
         else
         {
