@@ -13,20 +13,20 @@ public class DetailSys : MonoBehaviour
 
     private const float deltaY = 510f;
 
-    private int pageDatailCurr=1;
+    private int pageDetailCurr=1;
     private int numScom4Page=2;
     private int numMaxPage = 1;
 
     public void Start()
     {
-        pageDatailCurr = PlayerPrefs.GetInt("pageDatailCurr");
+        pageDetailCurr = PlayerPrefs.GetInt("pageDatailCurr");
         Vector3 posInit = titolo.transform.localPosition;
         float pos = posInit.y-30;
         info = GameObject.Find("INFO_SYSTEM");
         Hashtable svilSys = CalcolaSistemi.getSvilSistema(info);
         float resto =  (float)svilSys.Count/numScom4Page + 0.5f;
         numMaxPage = (int) resto;
-        int idx4Elenco = ((pageDatailCurr-1) * numScom4Page);
+        int idx4Elenco = ((pageDetailCurr-1) * numScom4Page);
         for (int i=0;i< numScom4Page;i++)
         {
             int idx = idx4Elenco + 1 + i;
@@ -40,27 +40,27 @@ public class DetailSys : MonoBehaviour
 
             scomm.transform.localPosition = posNew;
         }
-        if (pageDatailCurr == numMaxPage)
+        if (pageDetailCurr == numMaxPage)
             bnNext.gameObject.SetActive(false);
     }
     public void clickBnPrev()
     {
         Debug.Log("Click Prev --> Riepilogo Sistema");
-        pageDatailCurr = pageDatailCurr - 1;
-        if (pageDatailCurr == 0)
+        pageDetailCurr = pageDetailCurr - 1;
+        if (pageDetailCurr == 0)
         {
             SceneManager.LoadScene("RiepilogoSys");
         }
         else
         {
-            PlayerPrefs.SetInt("pageDatailCurr", pageDatailCurr);
+            PlayerPrefs.SetInt("pageDatailCurr", pageDetailCurr);
             SceneManager.LoadScene("DetailSys");
         }
     }
     public void clickBnNext()
     {
         Debug.Log("Click Next --> Dettaglio Next");
-        PlayerPrefs.SetInt("pageDatailCurr", pageDatailCurr = pageDatailCurr + 1);
+        PlayerPrefs.SetInt("pageDatailCurr", pageDetailCurr = pageDetailCurr + 1);
         SceneManager.LoadScene("DetailSys");
     }
 }
