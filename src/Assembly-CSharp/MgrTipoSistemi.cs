@@ -29,12 +29,12 @@ public class MgrTipoSistemi : MonoBehaviour {
 		//inserisce un item per ogni tipo di sistema
 		ArrayList tipoSistemi = SharedInfo.getTipoSistemi (numeroEv);
 		selectSistema = new GameObject[tipoSistemi.Count];
-		Vector3 pos =  (Vector3)txtTitolo.transform.localPosition;
+		Vector3 pos = txtTitolo.transform.localPosition;
 		float Y = pos.y - 120;
 		for(int i=0;i<tipoSistemi.Count;i++){
 			float valY = Y - (i*deltaY);
 			Vector3 relPos = new Vector3(0,valY,0);
-			selectSistema[i] = Instantiate(typeItemTipo, TipoSistemi.transform) as GameObject;
+			selectSistema[i] = Instantiate(typeItemTipo, TipoSistemi.transform);
 			selectSistema[i].GetComponent<ItemTipoSistema>().setGroupToggle(tgGroup);
 			selectSistema[i].GetComponent<ItemTipoSistema>().setDescrSys ((string)tipoSistemi[i]);
 			selectSistema[i].GetComponent<ItemTipoSistema>().setCheck (false);

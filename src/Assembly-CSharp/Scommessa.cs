@@ -19,7 +19,7 @@ public class Scommessa : MonoBehaviour {
 	public void Start(){
 	}
 	public void init(int idx,Hashtable descr,Hashtable quote,Hashtable coreBolle,float impSc){
-		Vector3 pos = (Vector3) titolo.transform.localPosition;
+		Vector3 pos = titolo.transform.localPosition;
 		float Y = pos.y - 10;
 		int[] eveScomm = (int[])coreBolle [idx];
 		eveInfo = new GameObject[eveScomm.Length];
@@ -27,7 +27,7 @@ public class Scommessa : MonoBehaviour {
 		for(int i=0;i<eveScomm.Length;i++){
 			float valY = Y - (i*deltaY);
 			Vector3 relPos = new Vector3(0,valY,0);
-			eveInfo[i] = Instantiate(TypeEvento, (Transform)item.transform) as GameObject;
+			eveInfo[i] = Instantiate(TypeEvento, item.transform);
 			int numIdx = (i+1);
 			eveInfo[i].GetComponent<EventoUI>().setTxtIdx(numIdx+")");
 			eveInfo[i].GetComponent<EventoUI>().setTxtDescr((string)descr[eveScomm[i]]);
