@@ -53,7 +53,7 @@ public class MgrDataFile : MonoBehaviour {
 	//la presenza di 5 file con Nome MySystem"idx".txt
 	public static string[] getSistemiSave()
 	{
-		string[] result = new string[5];
+		string[] result = new string[NUM_MAX_FILE];
 		
 		string pathLocal = Application.persistentDataPath;
 		pathLocal = pathLocal.Substring(0,pathLocal.LastIndexOf('/'));
