@@ -28,8 +28,7 @@ public class Scommessa : MonoBehaviour {
 			float valY = Y - (i*deltaY);
 			Vector3 relPos = new Vector3(0,valY,0);
 			eveInfo[i] = Instantiate(TypeEvento, item.transform);
-			int numIdx = (i+1);
-			eveInfo[i].GetComponent<EventoUI>().setTxtIdx(numIdx+")");
+			eveInfo[i].GetComponent<EventoUI>().setTxtIdx((i+1)+")");
 			eveInfo[i].GetComponent<EventoUI>().setTxtDescr((string)descr[eveScomm[i]]);
 			eveInfo[i].GetComponent<EventoUI>().setTxtQuota(""+quote[eveScomm[i]]);
 			Debug.Log("QUOTA "+eveScomm[i]+" "+quote[eveScomm[i]]);
