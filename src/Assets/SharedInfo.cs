@@ -293,13 +293,13 @@ public class SharedInfo : MonoBehaviour {
     
     public static int getError4Sys(int typeSys)
     {
-        int errorRows = 0;
+        int numErrori = 0;
          switch (typeSys)
                 {
                     case 700:
                     case 701:
                     case 800: 
-                    case 600: errorRows = 1; break;
+                    case 600: numErrori = 1; break;
                     case 1000:
                     case 1001:
                     case 1002:
@@ -315,7 +315,7 @@ public class SharedInfo : MonoBehaviour {
                     case 602:
                     case 900:
                     case 901:
-                    case 902: errorRows = 2; break;
+                    case 902: numErrori = 2; break;
                     case 1003: 
                     case 1004: 
                     case 704: 
@@ -323,13 +323,13 @@ public class SharedInfo : MonoBehaviour {
                     case 1103: 
                     case 803: 
                     case 1202: 
-                    case 1203: errorRows = 3; break;
+                    case 1203: numErrori = 3; break;
                     case 1005: 
-                    case 1104: errorRows = 4; break;
+                    case 1104: numErrori = 4; break;
                         
                 }
         
-        return errorRows;
+        return numErrori;
     }
     
     public static ArrayList getTipoSistemi(int numEve)
